@@ -1,0 +1,38 @@
+using System;
+
+using System.Windows;
+using System.Windows.Data;
+
+namespace Alrolio.Model.Converters
+{
+	public class BooleanToHiddenVisibility : IValueConverter
+	{
+		#region IValueConverter Members
+
+		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+		{
+			var tab = Visibility.Visible;
+			try
+			{
+				// The text of value is parsed, ignoring case. Null or unparsable input keeps
+				// Visible, and false gives Collapsed.
+				if (Boolean.Parse(value.ToString()))
+					tab = Visibility.Visible;
+				else
+					tab = Visibility.Collapsed;
+			}
+			catch (Exception)
+			{
+			}
+			return tab;
+		}
+
+		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+		{
+			// Hands back the incoming value as it is, not a bool.
+			return value;
+		}
+
+		#endregion
+	}
+}
