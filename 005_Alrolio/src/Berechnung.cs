@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Alrolio.Model;
-using SOLRANO.Util.Log;
 using System.Diagnostics.SymbolStore;
-using Alrolio.Model.AlrolioSensors.XMLClasses;
 
 namespace Alrolio
 {

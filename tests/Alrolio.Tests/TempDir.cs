@@ -1,0 +1,17 @@
+using System;
+using System.IO;
+
+namespace Alrolio.Tests
+{
+	/// <summary>A fresh folder under the temp path, removed on Dispose.</summary>
+	sealed class TempDir : IDisposable
+	{
+		public readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "alrolio-" + Guid.NewGuid().ToString("N"));
+
+		public TempDir() { Directory.CreateDirectory(Path); }
+
+		public string File(string name) { return System.IO.Path.Combine(Path, name); }
+
+		public void Dispose() { Directory.Delete(Path, true); }
+	}
+}
