@@ -1,5 +1,5 @@
 using Alrolio.LicenseControl.Properties;
-using Alrolio.LicenseControl.WebServices;
+using Alrolio.Update.WebServices;
 using System;
 using System.Windows.Forms;
 
@@ -122,7 +122,7 @@ namespace Alrolio.LicenseControl
 			}
 			else
 			{
-				if (e.Result == true)
+				if (e.Result.ErrorCode == ClientLicenseErrorCode.Success)
 				{
 					labelCurrentStep.Text = "Delete local ALROLIO license";
 					Application.DoEvents();

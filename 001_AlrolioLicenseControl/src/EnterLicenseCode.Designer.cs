@@ -144,7 +144,7 @@ namespace Alrolio.LicenseControl
             this.maskedTextBoxLicenseCode.Font = new Font("Courier New", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.maskedTextBoxLicenseCode.Location = new Point(105, 43);
             this.maskedTextBoxLicenseCode.Margin = new Padding(15, 10, 15, 15);
-            this.maskedTextBoxLicenseCode.Mask = "ALROLIO-AAAAA-AAAAA-AAAAA-AAAAA";
+            this.maskedTextBoxLicenseCode.Mask = "AAA-AAAAA-AAAAA-AAAAA-AAAAA";
             this.maskedTextBoxLicenseCode.Name = "maskedTextBoxLicenseCode";
             this.maskedTextBoxLicenseCode.Size = new Size(287, 26);
             this.maskedTextBoxLicenseCode.TabIndex = 0;

@@ -34,7 +34,9 @@ namespace Alrolio.LicenseControl
             }
         }
 
-        private string _licenseCode;
+        // Starts empty rather than null: the binding pushes it into the masked box on Load, and
+        // Mono's MaskedTextBox throws on a null Text.
+        private string _licenseCode = string.Empty;
 
         public string LicenseCode
         {

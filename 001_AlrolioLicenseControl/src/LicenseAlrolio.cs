@@ -1,5 +1,5 @@
 using Alrolio.LicenseControl.Properties;
-using Alrolio.LicenseControl.WebServices;
+using Alrolio.Update.WebServices;
 using SOLRANO.Licensing;
 using SOLRANO.Util;
 using Microsoft.Win32;

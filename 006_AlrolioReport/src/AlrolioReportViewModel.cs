@@ -778,9 +778,9 @@ namespace Alrolio.Report
                 var inclination = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Inclination", LocalizeDictionary.Instance.Culture) as string;
                 var load = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Load", LocalizeDictionary.Instance.Culture) as string;
 
-                _pmodelInclination = new PlotModel(title);
-                _pmodelInclination.Axes.Add(new LinearAxis(AxisPosition.Bottom) { Title = load, Unit = "kg", MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
-                _pmodelInclination.Axes.Add(new LinearAxis(AxisPosition.Left) { Title = inclination, Unit = "°", MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
+                _pmodelInclination = new PlotModel { Title = title };
+                _pmodelInclination.Axes.Add(new LinearAxis { Position = AxisPosition.Bottom, Title = load, Unit = "kg", MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
+                _pmodelInclination.Axes.Add(new LinearAxis { Position = AxisPosition.Left, Title = inclination, Unit = "°", MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
 
                 // configuration
                 _pmodelInclination.PlotMargins = new OxyThickness(3);
@@ -795,10 +795,10 @@ namespace Alrolio.Report
                 _pmodelInclination.LegendPadding = 2;
 
                 // create series
-                var lineSeries1 = new LineSeries($"{inclination} 1") { MarkerType = MarkerType.Diamond };
-                var lineSeries2 = new LineSeries($"{inclination} 2") { MarkerType = MarkerType.Diamond };
-                var lineSeries3 = new LineSeries($"{inclination} 3") { MarkerType = MarkerType.Diamond };
-                var lineSeries4 = new LineSeries($"{inclination} 4") { MarkerType = MarkerType.Diamond };
+                var lineSeries1 = new LineSeries { Title = $"{inclination} 1", MarkerType = MarkerType.Diamond };
+                var lineSeries2 = new LineSeries { Title = $"{inclination} 2", MarkerType = MarkerType.Diamond };
+                var lineSeries3 = new LineSeries { Title = $"{inclination} 3", MarkerType = MarkerType.Diamond };
+                var lineSeries4 = new LineSeries { Title = $"{inclination} 4", MarkerType = MarkerType.Diamond };
 
                 // get data
                 for (int i = 1; i <= 10; i++)
@@ -872,9 +872,9 @@ namespace Alrolio.Report
                 var distension = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Distension", LocalizeDictionary.Instance.Culture) as string;
                 var load = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Load", LocalizeDictionary.Instance.Culture) as string;
 
-                _pmodelDistension = new PlotModel(title) { LegendPosition = LegendPosition.BottomLeft };
-                _pmodelDistension.Axes.Add(new LinearAxis(AxisPosition.Bottom) { Title = load, Unit = "kg", MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
-                _pmodelDistension.Axes.Add(new LinearAxis(AxisPosition.Left) { Title = distension, Unit = "1000/mm", MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
+                _pmodelDistension = new PlotModel { Title = title, LegendPosition = LegendPosition.BottomLeft };
+                _pmodelDistension.Axes.Add(new LinearAxis { Position = AxisPosition.Bottom, Title = load, Unit = "kg", MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
+                _pmodelDistension.Axes.Add(new LinearAxis { Position = AxisPosition.Left, Title = distension, Unit = "1000/mm", MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
 
                 // configuration
                 _pmodelDistension.PlotMargins = new OxyThickness(3);
@@ -901,7 +901,7 @@ namespace Alrolio.Report
                             var title2 = $"{distension} {esId}, S={SecurityAgainstRuptureFunction(esId)}, l={esLength}mm";
                             // The series is tagged with the sensor id so the readings below can be
                             // routed to it. A slot lacking either id or length gets no series.
-                            lineSeries.Add(new LineSeries(title2) { MarkerType = MarkerType.Diamond, Tag = esId });
+                            lineSeries.Add(new LineSeries { Title = title2, MarkerType = MarkerType.Diamond, Tag = esId });
                         }
                     }
                 }
@@ -962,10 +962,11 @@ namespace Alrolio.Report
                     LegendOrientation = LegendOrientation.Vertical
                 };
                 var safety = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Safety", LocalizeDictionary.Instance.Culture) as string;
-                _pmodelWindspeed.Axes.Add(new LinearAxis(AxisPosition.Bottom) { Title = safety, MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
+                _pmodelWindspeed.Axes.Add(new LinearAxis { Position = AxisPosition.Bottom, Title = safety, MajorGridlineStyle = LineStyle.Dash, MajorGridlineThickness = 1.0 });
                 var wSpeed = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "WindspeedShort", LocalizeDictionary.Instance.Culture) as string;
-                _pmodelWindspeed.Axes.Add(new LinearAxis(AxisPosition.Left)
+                _pmodelWindspeed.Axes.Add(new LinearAxis
                 {
+                    Position = AxisPosition.Left,
                     Title = wSpeed,
                     Unit = "m/s",
                     MajorGridlineStyle = LineStyle.Dash,
@@ -984,11 +985,11 @@ namespace Alrolio.Report
                 // load windspeed series
                 var inclinationSensor = _project.Settings.First(item => item.Key == "comboBoxInclinationSensor").Value;
                 var serieNameInclination = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Uprooting", LocalizeDictionary.Instance.Culture) as string;
-                var s = new LineSeries(serieNameInclination) { MarkerType = MarkerType.None };
+                var s = new LineSeries { Title = serieNameInclination, MarkerType = MarkerType.None };
 
                 var tensionSensor = _project.Settings.First(item => item.Key == "comboBoxTensionSensor").Value;
                 var sSeriesNameRupture = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Rupture", LocalizeDictionary.Instance.Culture) as string;
-                var sTension = new LineSeries(sSeriesNameRupture) { MarkerType = MarkerType.None };
+                var sTension = new LineSeries { Title = sSeriesNameRupture, MarkerType = MarkerType.None };
 
                 var pullingStep = _project.Settings.First(item => item.Key == "comboBoxPullingStep").Value;
                 var windSpeedString = _project.Settings.First(item => item.Key == "txtWindspeed").Value;
@@ -1101,10 +1102,11 @@ namespace Alrolio.Report
                     if (!string.IsNullOrEmpty(kronenFlaeche2) && !string.IsNullOrEmpty(crownCenterHeight2))
                     {
                         var sSeriesNameUprooting = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "UprootingAfterPruning", LocalizeDictionary.Instance.Culture) as string;
-                        var s2 = new LineSeries(sSeriesNameUprooting) { MarkerType = MarkerType.None, LineStyle = LineStyle.DashDotDot };
+                        var s2 = new LineSeries { Title = sSeriesNameUprooting, MarkerType = MarkerType.None, LineStyle = LineStyle.DashDotDot };
                         var sSeriesNameRuptureAfterPruning = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "RuptureAfterPruning", LocalizeDictionary.Instance.Culture) as string;
-                        var sTension2 = new LineSeries(sSeriesNameRuptureAfterPruning)
+                        var sTension2 = new LineSeries
                         {
+                            Title = sSeriesNameRuptureAfterPruning,
                             MarkerType = MarkerType.None,
                             LineStyle = LineStyle.DashDotDot
                         };

@@ -10,7 +10,7 @@ namespace Alrolio.Tests
 		[Fact]
 		public void StatusClientReachesTheStandIn()
 		{
-			using (new LicenseServerHost())
+			using (StandIn.Start())
 			using (var thread = new WinFormsThread())
 			{
 				var client = new StatusClient();
@@ -30,7 +30,7 @@ namespace Alrolio.Tests
 		[Fact]
 		public void TheStandInRefusesLicencesRefundsAndUpdates()
 		{
-			using (new LicenseServerHost())
+			using (StandIn.Start())
 			{
 				var client = new AlrolioClient();
 				Assert.Equal(ClientLicenseErrorCode.UnknownSerialNumber, client.GetLicense(new ClientLicenseRequest { LicenseCode = new byte[] { 1 }, ProductUUID = "p" }).ErrorCode);
