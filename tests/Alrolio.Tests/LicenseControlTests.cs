@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Alrolio.LicenseControl;
 using Alrolio.LicenseControl.Properties;
 using Alrolio.Update.WebServices;
-using LicenseServer;
 using Microsoft.Win32;
 using SOLRANO.Licensing;
 using SOLRANO.Util;
@@ -72,7 +71,7 @@ namespace Alrolio.Tests
 		[Fact]
 		public void OnlineActivationRefusedByTheServerStoresNothing()
 		{
-			using (StandIn.Start())
+			using (new StandIn())
 			using (var dialog = new LicenseDialog())
 			{
 				dialog.Show();
@@ -139,7 +138,7 @@ namespace Alrolio.Tests
 		[Fact]
 		public void OnlineDeactivationWithoutAValidLicenceReportsACorruptStore()
 		{
-			using (StandIn.Start())
+			using (new StandIn())
 			{
 				var result = Deactivate();
 				Assert.False(result.Success);

@@ -1,26 +1,31 @@
-using System.Threading;
+using System;
+using System.Diagnostics;
 using LicenseServer;
 
 namespace Alrolio.Tests
 {
-	static class StandIn
+	/// <summary>
+	/// The licence server stand-in, run as its own Mono process with its own .config for the time
+	/// of a test.
+	/// </summary>
+	sealed class StandIn : IDisposable
 	{
-		/// <summary>
-		/// The licence server stand-in, in this process, opened on no synchronization context, so
-		/// that it does not hand its work to the context of a test that waits for its answer.
-		/// </summary>
-		public static LicenseServerHost Start()
+		readonly Process _server = Process.Start(new ProcessStartInfo("mono", "\"" + typeof(LicenseServerHost).Assembly.Location + "\"")
 		{
-			var context = SynchronizationContext.Current;
-			SynchronizationContext.SetSynchronizationContext(null);
-			try
-			{
-				return new LicenseServerHost();
-			}
-			finally
-			{
-				SynchronizationContext.SetSynchronizationContext(context);
-			}
+			UseShellExecute = false,
+			RedirectStandardOutput = true
+		});
+
+		/// <summary>Returns once the stand-in says that it listens.</summary>
+		public StandIn()
+		{
+			_server.StandardOutput.ReadLine();
+		}
+
+		public void Dispose()
+		{
+			_server.Kill();
+			_server.WaitForExit();
 		}
 	}
 }

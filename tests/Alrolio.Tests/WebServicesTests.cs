@@ -1,45 +1,55 @@
 using System;
+using System.Threading.Tasks;
 using Alrolio.Update.WebServices;
-using LicenseServer;
 using Xunit;
 
 namespace Alrolio.Tests
 {
 	public class WebServicesTests
 	{
+		/// <summary>
+		/// A plain call to a fresh stand-in. Under Mono such a call sometimes waits for ever unless
+		/// the test thread, which runs the WinForms message loop, goes on pumping: so the call
+		/// runs on another thread meanwhile.
+		/// </summary>
+		static T Answer<T>(Func<T> call)
+		{
+			using (new StandIn())
+			using (var thread = new WinFormsThread())
+			{
+				var answer = Task.Run(call);
+				thread.PumpUntil(() => answer.IsCompleted);
+				return answer.Result;
+			}
+		}
+
 		[Fact]
 		public void StatusClientReachesTheStandIn()
 		{
-			using (StandIn.Start())
+			Assert.True(Answer(() => new StatusClient().IsAlive()));
+			Assert.True(Math.Abs((Answer(() => new StatusClient().GetServerTime()) - DateTime.Now).TotalMinutes) < 1);
+
+			using (new StandIn())
 			using (var thread = new WinFormsThread())
 			{
 				var client = new StatusClient();
-				Assert.True(client.IsAlive());
-				Assert.True(Math.Abs((client.GetServerTime() - DateTime.Now).TotalMinutes) < 1);
-
 				IsAliveCompletedEventArgs completed = null;
 				client.IsAliveCompleted += (s, e) => completed = e;
 				client.IsAliveAsync();
 				thread.PumpUntil(() => completed != null);
 				Assert.Null(completed.Error);
 				Assert.True(completed.Result);
-				client.Close();
 			}
 		}
 
 		[Fact]
 		public void TheStandInRefusesLicencesRefundsAndUpdates()
 		{
-			using (StandIn.Start())
-			{
-				var client = new AlrolioClient();
-				Assert.Equal(ClientLicenseErrorCode.UnknownSerialNumber, client.GetLicense(new ClientLicenseRequest { LicenseCode = new byte[] { 1 }, ProductUUID = "p" }).ErrorCode);
-				var refund = client.RefundLicense(new ClientLicenseRefund { ClientSID = "s" });
-				Assert.NotEqual(ClientLicenseErrorCode.Success, refund.ErrorCode);
-				Assert.Null(refund.License);
-				Assert.False(client.IsUpdateLicensed(new byte[] { 1 }, "p", "1.0"));
-				client.Close();
-			}
+			Assert.Equal(ClientLicenseErrorCode.UnknownSerialNumber, Answer(() => new AlrolioClient().GetLicense(new ClientLicenseRequest { LicenseCode = new byte[] { 1 }, ProductUUID = "p" })).ErrorCode);
+			var refund = Answer(() => new AlrolioClient().RefundLicense(new ClientLicenseRefund { ClientSID = "s" }));
+			Assert.NotEqual(ClientLicenseErrorCode.Success, refund.ErrorCode);
+			Assert.Null(refund.License);
+			Assert.False(Answer(() => new AlrolioClient().IsUpdateLicensed(new byte[] { 1 }, "p", "1.0")));
 		}
 
 		[Fact]
@@ -54,7 +64,6 @@ namespace Alrolio.Tests
 				thread.PumpUntil(() => completed != null);
 				Assert.NotNull(completed.Error);
 				Assert.ThrowsAny<Exception>(() => completed.Result);
-				client.Abort();
 			}
 		}
 	}
