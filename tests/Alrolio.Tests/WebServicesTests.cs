@@ -23,6 +23,20 @@ namespace Alrolio.Tests
 			}
 		}
 
+		/// <summary>IsAliveAsync, and its Completed event on the WinForms loop.</summary>
+		static IsAliveCompletedEventArgs IsAliveAsync()
+		{
+			using (var thread = new WinFormsThread())
+			{
+				IsAliveCompletedEventArgs completed = null;
+				var client = new StatusClient();
+				client.IsAliveCompleted += (s, e) => completed = e;
+				client.IsAliveAsync();
+				thread.PumpUntil(() => completed != null);
+				return completed;
+			}
+		}
+
 		[Fact]
 		public void StatusClientReachesTheStandIn()
 		{
@@ -30,13 +44,8 @@ namespace Alrolio.Tests
 			Assert.True(Math.Abs((Answer(() => new StatusClient().GetServerTime()) - DateTime.Now).TotalMinutes) < 1);
 
 			using (new StandIn())
-			using (var thread = new WinFormsThread())
 			{
-				var client = new StatusClient();
-				IsAliveCompletedEventArgs completed = null;
-				client.IsAliveCompleted += (s, e) => completed = e;
-				client.IsAliveAsync();
-				thread.PumpUntil(() => completed != null);
+				var completed = IsAliveAsync();
 				Assert.Null(completed.Error);
 				Assert.True(completed.Result);
 			}
@@ -55,16 +64,9 @@ namespace Alrolio.Tests
 		[Fact]
 		public void AsyncCallWithNothingListeningCompletesWithAnError()
 		{
-			using (var thread = new WinFormsThread())
-			{
-				var client = new StatusClient();
-				IsAliveCompletedEventArgs completed = null;
-				client.IsAliveCompleted += (s, e) => completed = e;
-				client.IsAliveAsync();
-				thread.PumpUntil(() => completed != null);
-				Assert.NotNull(completed.Error);
-				Assert.ThrowsAny<Exception>(() => completed.Result);
-			}
+			var completed = IsAliveAsync();
+			Assert.NotNull(completed.Error);
+			Assert.ThrowsAny<Exception>(() => completed.Result);
 		}
 	}
 }
