@@ -6,7 +6,7 @@ namespace Alrolio.Tests
 {
 	/// <summary>
 	/// Gives the test thread a WinForms message loop for the time of a test, so the completions of
-	/// the ...Async calls arrive on it, and closes every message box it shows, keeping its text.
+	/// the ...Async calls arrive on it, and closes every message box it shows, counting them.
 	/// </summary>
 	sealed class WinFormsThread : IDisposable
 	{
