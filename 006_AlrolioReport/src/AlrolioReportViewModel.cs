@@ -1067,6 +1067,7 @@ namespace Alrolio.Report
                             // add middle point
                             if (wSpeedValue <= windSpeed && (wSpeedValue + 2) > windSpeed)
                             {
+                                wvq = double.Parse(kronenFlaeche) * double.Parse(forceCenter) * double.Parse(cWert) * rho * Math.Pow(windSpeed, 2) * 0.5 / 10000.0;
                                 V_0 = wvq / double.Parse(einleitungspunkt);
                                 theroreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
 
@@ -1146,6 +1147,7 @@ namespace Alrolio.Report
                                 // add middle point
                                 if (wSpeedValue <= windSpeed && (wSpeedValue + 2) > windSpeed)
                                 {
+                                    wvq = double.Parse(kronenFlaeche2) * double.Parse(crownCenterHeight2) * double.Parse(cWert) * rho * Math.Pow(windSpeed, 2) * 0.5 / 10000.0;
                                     V_0 = wvq / double.Parse(einleitungspunkt);
                                     theroreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
                                     sTension2.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeed), windSpeed));

@@ -133,6 +133,20 @@ namespace Alrolio.Tests
 		}
 
 		[Fact]
+		public void WithoutAnInclinationSensorTheRupturePointsAtTheActualSpeedUseThatSpeed()
+		{
+			Set("comboBoxInclinationSensor", "");
+			var report = new AlrolioReportViewModel();
+			var model = report.PModelWindspeed;
+			Assert.Equal(new[] { "Bruchsicherheit", "Bruchsicherheit nach Kronenpflege" }, model.Series.Select(s => s.Title));
+			var rupture = (LineSeries)model.Series[0];
+			Assert.Equal(new[] { 19, 20.0 }, rupture.Points.Skip(2).Take(2).Select(p => p.Y));
+			Assert.Equal(rupture.Points[2].X * 19 * 19 / (20 * 20), rupture.Points[3].X, 10);
+			var afterPruning = (LineSeries)model.Series[1];
+			Assert.Equal(report.SecurityAgainstRuptureAfterPruning, Math.Round(afterPruning.Points[3].X * 100) + " %");
+		}
+
+		[Fact]
 		public void CompanyAddressAndLogoComeFromTheCompanyInfoFile()
 		{
 			var report = new AlrolioReportViewModel();
