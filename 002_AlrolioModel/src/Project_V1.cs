@@ -72,7 +72,7 @@ namespace Alrolio.Model
 		/// <summary>
 		/// value and both Settings collections must not be null. LastChange, InternalVersion,
 		/// Deleted, IsExported and OnlineTransferState are not compared. Report images are compared
-		/// by length only.
+		/// by length only, and one that is set differs from a null one in value.
 		/// </summary>
 		public bool Equals(Project_V1 value)
 		{
@@ -82,7 +82,7 @@ namespace Alrolio.Model
 			    Issuer != value.Issuer ||
 			    Name != value.Name ||
 			    ReportDate != value.ReportDate ||
-			    (ReportImage != null && ReportImage.Length != value.ReportImage.Length) ||
+			    (ReportImage != null && (value.ReportImage == null || ReportImage.Length != value.ReportImage.Length)) ||
 			    Version != value.Version)
 				return false;
 

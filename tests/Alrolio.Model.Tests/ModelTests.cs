@@ -51,6 +51,9 @@ namespace Alrolio.Tests
 			changed.Settings = NewProject("a", "1").Settings;
 			Assert.False(p.Equals(changed));
 			Assert.False(p.Equals(NewProject("a", "1", "b", "2")));   // another GUID
+			changed.Settings = p.Settings;
+			changed.ReportImage = null;
+			Assert.False(p.Equals(changed));
 		}
 
 		[Fact]

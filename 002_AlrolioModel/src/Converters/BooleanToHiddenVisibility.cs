@@ -15,11 +15,11 @@ namespace Alrolio.Model.Converters
 			try
 			{
 				// The text of value is parsed, ignoring case. Null or unparsable input keeps
-				// Visible, and false gives Collapsed.
+				// Visible, and false gives Hidden.
 				if (Boolean.Parse(value.ToString()))
 					tab = Visibility.Visible;
 				else
-					tab = Visibility.Collapsed;
+					tab = Visibility.Hidden;
 			}
 			catch (Exception)
 			{
