@@ -175,6 +175,7 @@ namespace Alrolio.Report
                 {
                     var reportImageStream = new System.IO.MemoryStream();
                     imageSource.Save(reportImageStream, imageSource.RawFormat);
+                    imageSource.Dispose();
                     // Save leaves the stream position at the end, and BitmapImage reads from the
                     // current position, so the stream is rewound first.
                     reportImageStream.Seek(0, SeekOrigin.Begin);
