@@ -96,7 +96,7 @@ namespace Alrolio
                 return 0;
             else if (ws <= 1.5)
                 return 1;
-            else if (ws <= 3.4)
+            else if (ws <= 3.3)
                 return 2;
             else if (ws <= 5.4)
                 return 3;
