@@ -104,9 +104,9 @@ namespace Alrolio.LicenseControl
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.tableLayoutPanelMain);
-			this.Name = "ActivateOnline";
+			this.Name = "DeactivateOnline";
 			this.Size = new System.Drawing.Size(410, 200);
-			this.Load += new System.EventHandler(this.ActivateOnline_Load);
+			this.Load += new System.EventHandler(this.DeactivateOnline_Load);
 			this.tableLayoutPanelMain.ResumeLayout(false);
 			this.tableLayoutPanelMain.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.pictureBoxLock)).EndInit();

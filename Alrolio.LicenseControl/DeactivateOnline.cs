@@ -69,7 +69,7 @@ namespace Alrolio.LicenseControl
 		/// check, then server refund, then local deletion. Each step starts from the previous
 		/// step's completion handler.
 		/// </summary>
-		void ActivateOnline_Load(object sender, EventArgs e)
+		void DeactivateOnline_Load(object sender, EventArgs e)
 		{
 			labelCurrentStep.Text = "Checking network connectivity";
 			_wsStatus.IsAliveAsync();
@@ -80,7 +80,7 @@ namespace Alrolio.LicenseControl
 			if (e.Error != null)
 			{
 				if (!_usrCancel)
-					OnRaiseActivationComplete(new ActivationResultEventArgs(false, Resources.msgActivationError, e.Error.Message.ToString()));
+					OnRaiseActivationComplete(new ActivationResultEventArgs(false, Resources.msgActivationError, e.Error.Message));
 			}
 			else
 			{
@@ -118,7 +118,7 @@ namespace Alrolio.LicenseControl
 			if (e.Error != null)
 			{
 				if (!_usrCancel)
-					OnRaiseActivationComplete(new ActivationResultEventArgs(false, Resources.msgDeactivationError, e.Error.Message.ToString()));
+					OnRaiseActivationComplete(new ActivationResultEventArgs(false, Resources.msgDeactivationError, e.Error.Message));
 			}
 			else
 			{
