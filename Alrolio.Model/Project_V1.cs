@@ -86,7 +86,7 @@ namespace Alrolio.Model
 			    Version != value.Version)
 				return false;
 
-			var tab = true;
+			var equal = true;
 
 			// Sorting by key makes the order in which settings were added irrelevant. With
 			// duplicate keys, their original order still matters.
@@ -99,10 +99,10 @@ namespace Alrolio.Model
 			for (var i = 0; i < Settings.Count; i++)
 			{
 				if (thisSettings[i].Key != valueSettings[i].Key || thisSettings[i].Value != valueSettings[i].Value)
-					tab = false;
+					equal = false;
 			}
 
-			return tab;
+			return equal;
 		}
 
 		#endregion

@@ -11,20 +11,20 @@ namespace Alrolio.Model.Converters
 
 		public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
 		{
-			var tab = Visibility.Visible;
+			var visibility = Visibility.Visible;
 			try
 			{
 				// The text of value is parsed, ignoring case. Null or unparsable input keeps
 				// Visible, and false gives Hidden.
 				if (Boolean.Parse(value.ToString()))
-					tab = Visibility.Visible;
+					visibility = Visibility.Visible;
 				else
-					tab = Visibility.Hidden;
+					visibility = Visibility.Hidden;
 			}
 			catch (Exception)
 			{
 			}
-			return tab;
+			return visibility;
 		}
 
 		public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
