@@ -1,8 +1,5 @@
 using System;
-using System.Windows.Forms;
-using System.Data.SqlClient;
 using Alrolio.Model;
-using System.Diagnostics.SymbolStore;
 
 namespace Alrolio
 {
