@@ -67,8 +67,8 @@ namespace Alrolio.Report
                 // their own copy. A missing file name or file gives null.
                 if (!string.IsNullOrEmpty(App.CompanyInfoFileName) && File.Exists(App.CompanyInfoFileName))
                 {
-                    var crompanyInfo = CompanyInfo.Load(App.CompanyInfoFileName);
-                    return crompanyInfo.Logo;
+                    var companyInfo = CompanyInfo.Load(App.CompanyInfoFileName);
+                    return companyInfo.Logo;
                 }
                 else
                     return null;
@@ -85,8 +85,8 @@ namespace Alrolio.Report
             {
                 if (!string.IsNullOrEmpty(App.CompanyInfoFileName) && File.Exists(App.CompanyInfoFileName))
                 {
-                    var crompanyInfo = CompanyInfo.Load(App.CompanyInfoFileName);
-                    return crompanyInfo.Address;
+                    var companyInfo = CompanyInfo.Load(App.CompanyInfoFileName);
+                    return companyInfo.Address;
                 }
                 else
                     return null;
@@ -193,7 +193,7 @@ namespace Alrolio.Report
 
         #endregion
 
-        #region TreeSpecies
+        #region Species
 
         public string Species
         {
@@ -492,7 +492,7 @@ namespace Alrolio.Report
         {
             get
             {
-                var stringKeyValue = _project.Settings.First(item => item.Key == "txtAnkerungKorrektur") ?? null;
+                var stringKeyValue = _project.Settings.First(item => item.Key == "txtAnkerungKorrektur");
                 return (stringKeyValue.Value ?? string.Empty) + " m";
             }
         }
@@ -505,7 +505,7 @@ namespace Alrolio.Report
         {
             get
             {
-                var stringKeyValue = _project.Settings.First(item => item.Key == "txtLastAmStammKN") ?? null;
+                var stringKeyValue = _project.Settings.First(item => item.Key == "txtLastAmStammKN");
                 return (stringKeyValue.Value ?? string.Empty) + " kNm";
             }
         }
@@ -621,9 +621,9 @@ namespace Alrolio.Report
                 // 0.75)·−100 = −25 %. txtKronenFlaeche is parsed only when the pruned area is
                 // filled, and then it must hold a number.
                 var pruningCrownArea = _project.Settings.First(item => item.Key == "textBoxPruningCrownArea").Value ?? string.Empty;
-                var pruningCrownArea2 = _project.Settings.First(item => item.Key == "txtKronenFlaeche").Value ?? string.Empty;
+                var crownArea = _project.Settings.First(item => item.Key == "txtKronenFlaeche").Value ?? string.Empty;
                 if (!string.IsNullOrEmpty(pruningCrownArea))
-                    return $"{pruningCrownArea} m² ({Math.Round((1.0 - double.Parse(pruningCrownArea) / double.Parse(pruningCrownArea2)) * -100.0, 0)} %)";
+                    return $"{pruningCrownArea} m² ({Math.Round((1.0 - double.Parse(pruningCrownArea) / double.Parse(crownArea)) * -100.0, 0)} %)";
                 else
                     return string.Empty;
             }
@@ -675,8 +675,8 @@ namespace Alrolio.Report
         {
             get
             {
-                var pruningTorsionMoment = _project.Settings.First(item => item.Key == "textBoxTorsionMoment").Value ?? string.Empty;
-                return $"{pruningTorsionMoment} kNm";
+                var torsionMoment = _project.Settings.First(item => item.Key == "textBoxTorsionMoment").Value ?? string.Empty;
+                return $"{torsionMoment} kNm";
             }
         }
 
@@ -788,7 +788,7 @@ namespace Alrolio.Report
                 _pmodelInclination.Padding = new OxyThickness(0, 4, 5, 2);
                 _pmodelInclination.LegendFontSize = 10;
                 _pmodelInclination.TitleFontSize = 13;
-                _pmodelInclination.TitleFontWeight = 10000L;
+                _pmodelInclination.TitleFontWeight = 10000;
                 _pmodelInclination.LegendPosition = LegendPosition.BottomRight;
                 _pmodelInclination.LegendPlacement = LegendPlacement.Inside;
                 _pmodelInclination.LegendOrientation = LegendOrientation.Vertical;
@@ -804,24 +804,24 @@ namespace Alrolio.Report
                 // get data
                 for (int i = 1; i <= 10; i++)
                 {
-                    var zugkraft1 = _project.Settings.First(item => item.Key == $"txtRealeZugKraft{i.ToString()}").Value;
-                    if (!string.IsNullOrEmpty(zugkraft1))
+                    var zugkraft = _project.Settings.First(item => item.Key == $"txtRealeZugKraft{i}").Value;
+                    if (!string.IsNullOrEmpty(zugkraft))
                     {
-                        var inc1 = _project.Settings.First(item => item.Key == $"txtInclination{i.ToString()}").Value;
+                        var inc1 = _project.Settings.First(item => item.Key == $"txtInclination{i}").Value;
                         if (!string.IsNullOrEmpty(inc1))
-                            lineSeries1.Points.Add(new DataPoint(Math.Abs(Convert.ToDouble(zugkraft1) * 1000.0), Math.Abs(Convert.ToDouble(inc1))));
+                            lineSeries1.Points.Add(new DataPoint(Math.Abs(Convert.ToDouble(zugkraft) * 1000.0), Math.Abs(Convert.ToDouble(inc1))));
 
-                        var inc2 = _project.Settings.First(item => item.Key == $"txtInclination_2_{i.ToString()}").Value;
+                        var inc2 = _project.Settings.First(item => item.Key == $"txtInclination_2_{i}").Value;
                         if (!string.IsNullOrEmpty(inc2))
-                            lineSeries2.Points.Add(new DataPoint(Math.Abs(Convert.ToDouble(zugkraft1) * 1000.0), Math.Abs(Convert.ToDouble(inc2))));
+                            lineSeries2.Points.Add(new DataPoint(Math.Abs(Convert.ToDouble(zugkraft) * 1000.0), Math.Abs(Convert.ToDouble(inc2))));
 
-                        var inc3 = _project.Settings.First(item => item.Key == $"txtInclination_3_{i.ToString()}").Value;
+                        var inc3 = _project.Settings.First(item => item.Key == $"txtInclination_3_{i}").Value;
                         if (!string.IsNullOrEmpty(inc3))
-                            lineSeries3.Points.Add(new DataPoint(Math.Abs(Convert.ToDouble(zugkraft1) * 1000.0), Math.Abs(Convert.ToDouble(inc3))));
+                            lineSeries3.Points.Add(new DataPoint(Math.Abs(Convert.ToDouble(zugkraft) * 1000.0), Math.Abs(Convert.ToDouble(inc3))));
 
-                        var inc4 = _project.Settings.First(item => item.Key == $"txtInclination_4_{i.ToString()}").Value;
+                        var inc4 = _project.Settings.First(item => item.Key == $"txtInclination_4_{i}").Value;
                         if (!string.IsNullOrEmpty(inc4))
-                            lineSeries4.Points.Add(new DataPoint(Math.Abs(Convert.ToDouble(zugkraft1) * 1000.0), Math.Abs(Convert.ToDouble(inc4))));
+                            lineSeries4.Points.Add(new DataPoint(Math.Abs(Convert.ToDouble(zugkraft) * 1000.0), Math.Abs(Convert.ToDouble(inc4))));
                     }
                 }
                 // add series
@@ -882,7 +882,7 @@ namespace Alrolio.Report
                 _pmodelDistension.Padding = new OxyThickness(5, 4, 2,2);
                 _pmodelDistension.LegendFontSize = 8;
                 _pmodelDistension.TitleFontSize = 13;
-                _pmodelDistension.TitleFontWeight = 10000L;
+                _pmodelDistension.TitleFontWeight = 10000;
                 _pmodelDistension.LegendPosition = LegendPosition.BottomRight;
                 _pmodelDistension.LegendPlacement = LegendPlacement.Inside;
                 _pmodelDistension.LegendOrientation = LegendOrientation.Vertical;
@@ -895,8 +895,8 @@ namespace Alrolio.Report
                     // create series according to esId, and add those series to the collection
                     for (var j = 1; j <= 8; j++)
                     {
-                        var esId = _project.Settings.First(item => item.Key == $"txtESNr{j.ToString()}").Value;
-                        var esLength = _project.Settings.First(item => item.Key == $"txtSensorLaenge{j.ToString()}").Value;
+                        var esId = _project.Settings.First(item => item.Key == $"txtESNr{j}").Value;
+                        var esLength = _project.Settings.First(item => item.Key == $"txtSensorLaenge{j}").Value;
                         if (!string.IsNullOrEmpty(esLength) && !string.IsNullOrEmpty(esId))
                         {
                             var title2 = $"{distension} {esId}, S={SecurityAgainstRuptureFunction(esId)}, l={esLength}mm";
@@ -912,12 +912,12 @@ namespace Alrolio.Report
                     {
                         // Pulling steps 1 to 10 are scanned. A step without a force is skipped for
                         // all sensors.
-                        var zugkraft = _project.Settings.First(item => item.Key == $"txtRealeZugKraft{i.ToString()}").Value;
+                        var zugkraft = _project.Settings.First(item => item.Key == $"txtRealeZugKraft{i}").Value;
                         if (!string.IsNullOrEmpty(zugkraft))
                         {
                             for (int k = 1; k <= 8; k++)
                             {
-                                var distensionValue = _project.Settings.First(item => item.Key == $"txtDehnung{k.ToString()}{i.ToString()}").Value;
+                                var distensionValue = _project.Settings.First(item => item.Key == $"txtDehnung{k}{i}").Value;
                                 // The check is textual, so only the exact string "0" is skipped.
                                 // Texts like "0.0" are plotted.
                                 if (!string.IsNullOrEmpty(distensionValue) && distensionValue != "0")
@@ -979,14 +979,14 @@ namespace Alrolio.Report
                 _pmodelWindspeed.Padding = new OxyThickness(5, 4, 2, 2);
                 _pmodelWindspeed.LegendFontSize = 10;
                 _pmodelWindspeed.TitleFontSize = 13;
-                _pmodelWindspeed.TitleFontWeight = 10000L;
+                _pmodelWindspeed.TitleFontWeight = 10000;
                 _pmodelWindspeed.LegendMargin = 2;
                 _pmodelWindspeed.LegendPadding = 2;
 
                 // load windspeed series
                 var inclinationSensor = _project.Settings.First(item => item.Key == "comboBoxInclinationSensor").Value;
                 var serieNameInclination = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Uprooting", LocalizeDictionary.Instance.Culture) as string;
-                var s = new LineSeries { Title = serieNameInclination, MarkerType = MarkerType.None };
+                var sInclination = new LineSeries { Title = serieNameInclination, MarkerType = MarkerType.None };
 
                 var tensionSensor = _project.Settings.First(item => item.Key == "comboBoxTensionSensor").Value;
                 var sSeriesNameRupture = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "Rupture", LocalizeDictionary.Instance.Culture) as string;
@@ -1033,12 +1033,12 @@ namespace Alrolio.Report
                             // Safety against uprooting is the moment reached in the pulling test
                             // divided by the wind moment. Because wvq grows with v², doubling the
                             // speed quarters the safety: 2.0 at 15 m/s becomes 0.5 at 30 m/s.
-                            var theroreticalWindspeedInclination = double.Parse(wvqValue) / wvq;
+                            var theoreticalWindspeedInclination = double.Parse(wvqValue) / wvq;
 
                             // Safety goes on the x axis and wind speed on the y axis, matching the
                             // axes set up above. Math.Abs keeps the curve in the first quadrant
                             // whatever sign the stored values carry.
-                            s.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeedInclination), wSpeedValue));
+                            sInclination.Points.Add(new DataPoint(Math.Abs(theoreticalWindspeedInclination), wSpeedValue));
                             // add middle point
                             if (wSpeedValue <= windSpeed && (wSpeedValue + 2) > windSpeed)
                             {
@@ -1050,8 +1050,8 @@ namespace Alrolio.Report
                                 // the same height.
                                 vqfs = Math.Pow(windSpeed, 2);
                                 wvq = double.Parse(kronenFlaeche) * double.Parse(forceCenter) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000.0;
-                                theroreticalWindspeedInclination = double.Parse(wvqValue) / wvq;
-                                s.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeedInclination), windSpeed));
+                                theoreticalWindspeedInclination = double.Parse(wvqValue) / wvq;
+                                sInclination.Points.Add(new DataPoint(Math.Abs(theoreticalWindspeedInclination), windSpeed));
                             }
                         }
 
@@ -1062,17 +1062,17 @@ namespace Alrolio.Report
                             // gives the rupture safety at this speed. Example: a limit of 0.25, a
                             // reading of 50 and a length of 200 give a strain of 0.025, which is a
                             // factor of 10 before the force ratio.
-                            var theroreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
+                            var theoreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
 
-                            sTension.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeed), wSpeedValue));
+                            sTension.Points.Add(new DataPoint(Math.Abs(theoreticalWindspeed), wSpeedValue));
                             // add middle point
                             if (wSpeedValue <= windSpeed && (wSpeedValue + 2) > windSpeed)
                             {
                                 wvq = double.Parse(kronenFlaeche) * double.Parse(forceCenter) * double.Parse(cWert) * rho * Math.Pow(windSpeed, 2) * 0.5 / 10000.0;
                                 V_0 = wvq / double.Parse(einleitungspunkt);
-                                theroreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
+                                theoreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
 
-                                sTension.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeed), windSpeed));
+                                sTension.Points.Add(new DataPoint(Math.Abs(theoreticalWindspeed), windSpeed));
                             }
                         }
                     }
@@ -1092,19 +1092,19 @@ namespace Alrolio.Report
                     // A series is added only when its sensor is chosen; otherwise it has no points
                     // and would appear only in the legend.
                     if (!string.IsNullOrEmpty(inclinationSensor))
-                        _pmodelWindspeed.Series.Add(s);
+                        _pmodelWindspeed.Series.Add(sInclination);
                     // tension sensor
                     if (!string.IsNullOrEmpty(tensionSensor))
                         _pmodelWindspeed.Series.Add(sTension);
 
                     // secured windspeed after pruning
-                    var kronenFlaeche2 = _project.Settings.First(item => item.Key == "textBoxPruningCrownArea").Value ?? null;
-                    var crownCenterHeight2 = _project.Settings.First(item => item.Key == "textBoxPruningForceCenterHeight").Value ?? null;
+                    var pruningCrownArea = _project.Settings.First(item => item.Key == "textBoxPruningCrownArea").Value;
+                    var pruningForceCenterHeight = _project.Settings.First(item => item.Key == "textBoxPruningForceCenterHeight").Value;
 
-                    if (!string.IsNullOrEmpty(kronenFlaeche2) && !string.IsNullOrEmpty(crownCenterHeight2))
+                    if (!string.IsNullOrEmpty(pruningCrownArea) && !string.IsNullOrEmpty(pruningForceCenterHeight))
                     {
                         var sSeriesNameUprooting = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "UprootingAfterPruning", LocalizeDictionary.Instance.Culture) as string;
-                        var s2 = new LineSeries { Title = sSeriesNameUprooting, MarkerType = MarkerType.None, LineStyle = LineStyle.DashDotDot };
+                        var sInclination2 = new LineSeries { Title = sSeriesNameUprooting, MarkerType = MarkerType.None, LineStyle = LineStyle.DashDotDot };
                         var sSeriesNameRuptureAfterPruning = LocalizeDictionary.Instance.GetLocalizedObject("Alrolio.Report", "ReportStrings", "RuptureAfterPruning", LocalizeDictionary.Instance.Culture) as string;
                         var sTension2 = new LineSeries
                         {
@@ -1120,43 +1120,43 @@ namespace Alrolio.Report
                             var vqfs = Math.Pow(wSpeedValue, 2);
                             // Same as the loop above with the pruned area and height substituted,
                             // so the two curve sets differ only by those two factors.
-                            var wvq = double.Parse(kronenFlaeche2) * double.Parse(crownCenterHeight2) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000.0;
+                            var wvq = double.Parse(pruningCrownArea) * double.Parse(pruningForceCenterHeight) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000.0;
 
                             var V_0 = wvq / double.Parse(einleitungspunkt);
                             if (!string.IsNullOrEmpty(inclinationSensor))
                             {
                                 var wvqValue = _project.Settings.First(item => item.Key == $"txtZugLastAmStamm{inclinationSensor.Trim()}{pullingStep.Trim()}").Value; // wvq (valueZero)
 
-                                var theroreticalWindspeedInclination = double.Parse(wvqValue) / wvq;
+                                var theoreticalWindspeedInclination = double.Parse(wvqValue) / wvq;
 
-                                s2.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeedInclination), wSpeedValue));
+                                sInclination2.Points.Add(new DataPoint(Math.Abs(theoreticalWindspeedInclination), wSpeedValue));
                                 // add middle point
                                 if (wSpeedValue <= windSpeed && (wSpeedValue + 2) > windSpeed)
                                 {
                                     vqfs = Math.Pow(windSpeed, 2);
-                                    wvq = double.Parse(kronenFlaeche2) * double.Parse(crownCenterHeight2) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000.0;
-                                    theroreticalWindspeedInclination = double.Parse(wvqValue) / wvq;
-                                    s2.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeedInclination), windSpeed));
+                                    wvq = double.Parse(pruningCrownArea) * double.Parse(pruningForceCenterHeight) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000.0;
+                                    theoreticalWindspeedInclination = double.Parse(wvqValue) / wvq;
+                                    sInclination2.Points.Add(new DataPoint(Math.Abs(theoreticalWindspeedInclination), windSpeed));
                                 }
                             }
 
                             if (!string.IsNullOrEmpty(tensionSensor))
                             {
-                                var theroreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
+                                var theoreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
 
-                                sTension2.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeed), wSpeedValue));
+                                sTension2.Points.Add(new DataPoint(Math.Abs(theoreticalWindspeed), wSpeedValue));
                                 // add middle point
                                 if (wSpeedValue <= windSpeed && (wSpeedValue + 2) > windSpeed)
                                 {
-                                    wvq = double.Parse(kronenFlaeche2) * double.Parse(crownCenterHeight2) * double.Parse(cWert) * rho * Math.Pow(windSpeed, 2) * 0.5 / 10000.0;
+                                    wvq = double.Parse(pruningCrownArea) * double.Parse(pruningForceCenterHeight) * double.Parse(cWert) * rho * Math.Pow(windSpeed, 2) * 0.5 / 10000.0;
                                     V_0 = wvq / double.Parse(einleitungspunkt);
-                                    theroreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
-                                    sTension2.Points.Add(new DataPoint(Math.Abs(theroreticalWindspeed), windSpeed));
+                                    theoreticalWindspeed = double.Parse(elastGrenze) / (double.Parse(_project.Settings.First(item => item.Key == $"txtDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value) / 1000 / (double.Parse(_project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value) / 100)) * (double.Parse(realZugkraft) / V_0);
+                                    sTension2.Points.Add(new DataPoint(Math.Abs(theoreticalWindspeed), windSpeed));
                                 }
                             }
                         }
                         if (!string.IsNullOrEmpty(inclinationSensor))
-                            _pmodelWindspeed.Series.Add(s2);
+                            _pmodelWindspeed.Series.Add(sInclination2);
                         if (!string.IsNullOrEmpty(tensionSensor))
                             _pmodelWindspeed.Series.Add(sTension2);
                     }
@@ -1189,15 +1189,15 @@ namespace Alrolio.Report
             get
             {
                 // windspeedInBft
-                var wsBtsString = _project.Settings.First(item => item.Key == "textBoxBft").Value;
-                wsBtsString = wsBtsString ?? string.Empty;
+                var wsBftString = _project.Settings.First(item => item.Key == "textBoxBft").Value;
+                wsBftString = wsBftString ?? string.Empty;
 
                 // windspeed
                 var wsString = _project.Settings.First(item => item.Key == "txtWindspeed").Value;
                 wsString = (wsString ?? string.Empty) + " m/s";
 
                 // Gives, for example, "6 (12 m/s)". Either part may be empty.
-                return wsBtsString + " (" + wsString + ")";
+                return wsBftString + " (" + wsString + ")";
             }
         }
 
@@ -1254,8 +1254,8 @@ namespace Alrolio.Report
         {
             get
             {
-                var inclinationSenso = _project.Settings.First(item => item.Key == "comboBoxInclinationSensor").Value;
-                if (string.IsNullOrEmpty(inclinationSenso))
+                var inclinationSensor = _project.Settings.First(item => item.Key == "comboBoxInclinationSensor").Value;
+                if (string.IsNullOrEmpty(inclinationSensor))
                     return false;
                 else
                     return true;
@@ -1298,8 +1298,7 @@ namespace Alrolio.Report
         {
             // security against uprooting
             var pullingStep = _project.Settings.First(item => item.Key == "comboBoxPullingStep").Value;
-            var inclinationSensor = inclinationSensorId;
-            var security = _project.Settings.First(item => item.Key == $"txtStandSich{inclinationSensor.Trim()}{pullingStep.Trim()}").Value;
+            var security = _project.Settings.First(item => item.Key == $"txtStandSich{inclinationSensorId.Trim()}{pullingStep.Trim()}").Value;
             // Same format as SecurityAgainstUprooting but without the space before %, since the
             // text goes into legend titles.
             if (!string.IsNullOrEmpty(security))
@@ -1337,21 +1336,19 @@ namespace Alrolio.Report
                     var stammtoleranz = _project.Settings.First(item => item.Key == "txtElastGrenze").Value;
                     var angezogeneKraft = _project.Settings.First(item => item.Key == $"txtRealeZugKraft{pullingStep.Trim()}").Value;
 
-                    var kronenFlaeche2 = _project.Settings.First(item => item.Key == "textBoxPruningCrownArea").Value;
-                    kronenFlaeche2 = string.IsNullOrEmpty(kronenFlaeche2) ? null : kronenFlaeche2;
-                    var crownCenterHeight2 = _project.Settings.First(item => item.Key == "textBoxPruningForceCenterHeight").Value;
-                    crownCenterHeight2 = string.IsNullOrEmpty(crownCenterHeight2) ? null : crownCenterHeight2;
+                    var pruningCrownArea = _project.Settings.First(item => item.Key == "textBoxPruningCrownArea").Value;
+                    var pruningForceCenterHeight = _project.Settings.First(item => item.Key == "textBoxPruningForceCenterHeight").Value;
 
-                    if (!string.IsNullOrEmpty(kronenFlaeche2) && !string.IsNullOrEmpty(crownCenterHeight2))
+                    if (!string.IsNullOrEmpty(pruningCrownArea) && !string.IsNullOrEmpty(pruningForceCenterHeight))
                     {
                         var rho = 100 * double.Parse(luftdruck) / (287.058 * (double.Parse(temperatur) + 273.15));
                         var vqfs = Math.Pow(windspeed, 2);
-                        var wvq = double.Parse(kronenFlaeche2) * double.Parse(crownCenterHeight2) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000;
+                        var wvq = double.Parse(pruningCrownArea) * double.Parse(pruningForceCenterHeight) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000;
                         // Same ratio as the uprooting curve after pruning in the windspeed chart,
                         // taken at the actual wind speed and rounded to a whole percent. Example:
                         // 1.234 gives "123 %".
-                        var theroreticalWindspeedInclination = double.Parse(structureZug) / wvq;
-                        return Math.Round(theroreticalWindspeedInclination * 100).ToString() + " %";
+                        var theoreticalWindspeedInclination = double.Parse(structureZug) / wvq;
+                        return Math.Round(theoreticalWindspeedInclination * 100) + " %";
                     }
                     else
                         return "0 %";
@@ -1363,7 +1360,7 @@ namespace Alrolio.Report
  
         #endregion
 
-        #region SecurityAgainstRupture
+        #region ShowSecurityAgainstRupture
 
         public bool ShowSecurityAgainstRupture
         {
@@ -1412,10 +1409,9 @@ namespace Alrolio.Report
         public string SecurityAgainstRuptureFunction(string tensionSensorId)
         {
             var pullingStep = _project.Settings.First(item => item.Key == "comboBoxPullingStep").Value;
-            var tensionSensor = tensionSensorId;
             // Same key scheme as SecurityAgainstRupture. The text is used in the strain chart
             // legend.
-            var security = _project.Settings.First(item => item.Key == $"txtBruchSichDehnung{tensionSensor.Trim()}{pullingStep.Trim()}").Value;
+            var security = _project.Settings.First(item => item.Key == $"txtBruchSichDehnung{tensionSensorId.Trim()}{pullingStep.Trim()}").Value;
             if (!string.IsNullOrEmpty(security))
                 return (double.Parse(security) * 100.0) + "%";
             else
@@ -1424,7 +1420,7 @@ namespace Alrolio.Report
 
         #endregion
 
-        #region SecurityAgainstRupture
+        #region SecurityAgainstRuptureAfterPruning
 
         public string SecurityAgainstRuptureAfterPruning
         {
@@ -1449,23 +1445,19 @@ namespace Alrolio.Report
                     var sensorLaenge = _project.Settings.First(item => item.Key == $"txtSensorLaenge{tensionSensor.Trim()}").Value;
                     var realZugkraft = _project.Settings.First(item => item.Key == $"txtRealeZugKraft{pullingStep.Trim()}").Value;
 
-                    var kronenFlaeche2 = _project.Settings.First(item => item.Key == "textBoxPruningCrownArea").Value;
-                    kronenFlaeche2 = string.IsNullOrEmpty(kronenFlaeche2) ? null : kronenFlaeche2;
-                    var crownCenterHeight2 = _project.Settings.First(item => item.Key == "textBoxPruningForceCenterHeight").Value;
-                    crownCenterHeight2 = string.IsNullOrEmpty(crownCenterHeight2) ? null : crownCenterHeight2;
+                    var pruningCrownArea = _project.Settings.First(item => item.Key == "textBoxPruningCrownArea").Value;
+                    var pruningForceCenterHeight = _project.Settings.First(item => item.Key == "textBoxPruningForceCenterHeight").Value;
 
-                    if (!string.IsNullOrEmpty(kronenFlaeche2) && !string.IsNullOrEmpty(crownCenterHeight2))
+                    if (!string.IsNullOrEmpty(pruningCrownArea) && !string.IsNullOrEmpty(pruningForceCenterHeight))
                     {
-                        var d_dehnung = stammtoleranz;
-                        var d_a_dehnung = sensorLaenge;
                         var rho = 100 * double.Parse(luftdruck) / (287.058 * (double.Parse(temperatur) + 273.15));
                         var vqfs = Math.Pow(windspeed, 2);
                         // Dividing by the pulling-point height makes wvq here the equivalent force
                         // V_0 of the chart. The result therefore matches the rupture curve after
                         // pruning at the actual wind speed.
-                        var wvq = double.Parse(kronenFlaeche2) * double.Parse(crownCenterHeight2) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000 / double.Parse(einleitungspunkt);
-                        var theroreticalWindspeedTension = double.Parse(d_dehnung) / (double.Parse(dehnung) / 1000 / (double.Parse(d_a_dehnung) / 100)) * (double.Parse(realZugkraft) / wvq);
-                        return Math.Round(theroreticalWindspeedTension * 100).ToString() + " %";
+                        var wvq = double.Parse(pruningCrownArea) * double.Parse(pruningForceCenterHeight) * double.Parse(cWert) * rho * vqfs * 0.5 / 10000 / double.Parse(einleitungspunkt);
+                        var theoreticalWindspeedTension = double.Parse(stammtoleranz) / (double.Parse(dehnung) / 1000 / (double.Parse(sensorLaenge) / 100)) * (double.Parse(realZugkraft) / wvq);
+                        return Math.Round(theoreticalWindspeedTension * 100) + " %";
                     }
                     else
                         return "0 %";
@@ -1492,7 +1484,7 @@ namespace Alrolio.Report
                 // This is a difference of two percentages, not a ratio: ring 150 % and strain 120
                 // % give "30 %". Both entries must parse, so pulling step, tension sensor and SIA
                 // step must all be set.
-                return (sBruchSichRing - sBruchSichA).ToString() + " %";
+                return (sBruchSichRing - sBruchSichA) + " %";
             }
         }
 
@@ -1510,7 +1502,7 @@ namespace Alrolio.Report
                 var h = double.Parse(_project.Settings.First(item => item.Key == $"txtHoehe{siaStep.Trim()}").Value);
                 var d = double.Parse(_project.Settings.First(item => item.Key == $"txtStammSchnitt{siaStep.Trim()}").Value);
                 var brA = double.Parse(_project.Settings.First(item => item.Key == "txtKronenFlaeche").Value);
-                var frequenzfaktor = double.Parse(_project.Settings.First(item => item.Key == "txtWindspeed").Value);
+                var windspeed = double.Parse(_project.Settings.First(item => item.Key == "txtWindspeed").Value);
                 var dichte = double.Parse(_project.Settings.First(item => item.Key == "txtLiftdichte").Value);
                 var fcK = double.Parse(_project.Settings.First(item => item.Key == "txtLastSchwerPunkt").Value);
                 var Cw = double.Parse(_project.Settings.First(item => item.Key == "txtCwWert").Value);
@@ -1523,7 +1515,7 @@ namespace Alrolio.Report
                 // newtons, the lever arm (fcK − h) is in metres, and dividing by 1000 gives kNm.
                 // The ×100 below turns it into kNcm to match Fb3 and d. The squared speed is the
                 // value read from txtWindspeed.
-                var Md13 = 0.5 * (fcK - h) * brA * Cw * dichte * Math.Pow(frequenzfaktor, 2) / 1000.0;
+                var Md13 = 0.5 * (fcK - h) * brA * Cw * dichte * Math.Pow(windspeed, 2) / 1000.0;
                 // Solves the ring section modulus W = π(d⁴ − Dr⁴)/(32·d) for the inner diameter Dr
                 // at which W equals nr·M/Fb3. Here M is in kNcm, d is in cm and Fb3 is in kN/cm².
                 // Example: d = 50, M = 20 kNm, nr = 1.5 and Fb3 = 2.5 give 50⁴ − 611155 = 5638845,
@@ -1564,8 +1556,7 @@ namespace Alrolio.Report
         {
             get
             {
-                var tensionSensor = _project.Settings.First(item => item.Key == "comboBoxTensionSensor").Value;
-                return tensionSensor;
+                return _project.Settings.First(item => item.Key == "comboBoxTensionSensor").Value;
             }
         }
 
